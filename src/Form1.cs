@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
@@ -35,6 +36,7 @@ namespace pokus_knihovna
         public Form1()
         {
             InitializeComponent();
+            connectionString = ConfigurationManager.ConnectionStrings["Database1"]?.ConnectionString ?? connectionString;
         }
         private void Form1_Load(object sender, EventArgs e)
         {
