@@ -552,8 +552,8 @@ namespace pokus_knihovna
         }
 
         /// <summary>
-        /// Only department names are written, not KnihovnaID, so a restore from this file cannot
-        /// link departments back to their libraries.
+        /// Each department's name and KnihovnaID are written, so a restore from this file links
+        /// the departments back to their libraries.
         /// </summary>
         private void ZalohujOddeleniKnihoven()
         {
@@ -561,7 +561,7 @@ namespace pokus_knihovna
             dataList.Clear();
 
             // Query to select all data from the oddeleni table
-            string query = "SELECT Jmeno FROM Oddeleni";
+            string query = "SELECT Jmeno, KnihovnaID FROM Oddeleni";
 
             using (SqlConnection connection = new SqlConnection(connectionString))
             {
@@ -572,7 +572,7 @@ namespace pokus_knihovna
                 while (reader.Read())
                 {
                     // Convert each row to a string and add it to the DataList
-                    dataList.Add(reader[0].ToString());
+                    dataList.Add(reader[0].ToString() + "\t" + reader[1].ToString());
                 }
                 connection.Close();
             }
@@ -613,16 +613,16 @@ namespace pokus_knihovna
             }
 
         }
-        private void pridejOddeleni(string Jmeno)
+        private void pridejOddeleni(string Jmeno, int KnihovnaID)
         {
-            // Only Jmeno is given here. KnihovnaID receives no value from this insert.
-            string query = "INSERT INTO Oddeleni(Jmeno) VALUES(@Jmeno)";
+            string query = "INSERT INTO Oddeleni(Jmeno, KnihovnaID) VALUES(@Jmeno, @KnihovnaID)";
 
             using (SqlConnection connection = new SqlConnection(connectionString))
             {
                 connection.Open();
                 SqlCommand command = new SqlCommand(query, connection);
                 command.Parameters.AddWithValue("@Jmeno", Jmeno);
+                command.Parameters.AddWithValue("@KnihovnaID", KnihovnaID);
                 command.ExecuteNonQuery();
                 connection.Close();
 
@@ -707,10 +707,14 @@ namespace pokus_knihovna
                     {
                         parts = lineOne.Split(';');
                         string a = parts[0];
-                        // The same rule applies as for libraries: only single-field lines are
-                        // inserted, and the restored departments carry no KnihovnaID from the
-                        // file.
-                        if (parts.Length == 1) pridejOddeleni(a);
+                        // Each line holds the name and the KnihovnaID that ZalohujOddeleniKnihoven
+                        // writes.
+                        if (parts.Length == 2)
+                        {
+                            int b;
+                            Int32.TryParse(parts[1], out b);
+                            pridejOddeleni(a, b);
+                        }
                     }
 
                 }

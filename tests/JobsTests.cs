@@ -240,6 +240,22 @@ namespace pokus_knihovna.Tests
         }
 
         [Fact]
+        public void OddeleniBackupRestored_KeepsTheirLibrariesSoTheBooksStayShown()
+        {
+            window.AddBook("Babička", "Božena Němcová", "Román", "1855", "42", "checkBoxDetska");
+            window.Control<Button>("buttonZalohujOddeleni").Visible = true; // hidden in the designer
+            window.Control<Button>("buttonObnovOddeleni").Visible = true;
+            string path = Path.Combine(folder, "oddeleni.csv");
+            window.ClickAndAnswer("buttonZalohujOddeleni", MainWindow.Choose(path));
+            window.ClickAndAnswer("buttonObnovOddeleni", MainWindow.Choose(path));
+            window.Click("buttonNactiOddeleni");
+            window.Click("buttonNactiKnihy");
+            Assert.Equal(new[] { "1|Oddělení Beletrie|1", "2|Oddělení Naučná|1", "3|Oddělení Dětská|2" },
+                         window.Rows("dataGridViewOddeleni"));
+            Assert.Equal(new[] { "Babička|Božena Němcová|Román|1855|42|Oddělení Dětská|Národní technická knihovna" }, window.Books());
+        }
+
+        [Fact]
         public void OProgramu_ShowsTheVersionAuthorAndAddresses()
         {
             window.ClickAndAnswer("buttonAbout", window.Ok);
