@@ -419,8 +419,8 @@ namespace pokus_knihovna
                 {
                     // Fields are joined with tabs above and re-joined here with ';' after
                     // trimming, so values lose leading and trailing spaces. A value that itself
-                    // contains a tab or ';' changes the field count, and the restore rejects that
-                    // line.
+                    // contains a tab or ';' changes the field count, and the restore rejects the
+                    // file.
                     string[] tmpStr = line.Split('\t'); //nahradí tabulátory (\t) strednikem (;)
                     for (int i = 0; i < tmpStr.Length; i++)
                     {
@@ -450,12 +450,12 @@ namespace pokus_knihovna
             // Cancelling the dialog leaves the table untouched.
             if (result == DialogResult.OK)
             {
+                // A wrong file is refused before the table is emptied, and changes nothing.
+                if (!PlatnyFormat(6)) return;
                 using (SqlConnection connection = new SqlConnection(connectionString))
                 {
-                    // This runs as soon as a file is chosen and before the file is read, so a file
-                    // that fails the format check still leaves the table empty. TRUNCATE also
-                    // resets the KnihaID identity seed, so restored books get fresh IDs numbered
-                    // from the start.
+                    // TRUNCATE resets the KnihaID identity seed, so restored books get fresh IDs
+                    // numbered from the start.
                     string query = "TRUNCATE TABLE Kniha"; // zmaže celý obsah tabulky
                     connection.Open();
                     SqlCommand command = new SqlCommand(query, connection);
@@ -475,8 +475,7 @@ namespace pokus_knihovna
                     {
                         parts = lineOne.Split(';');
                         // Only lines of exactly six ';'-separated fields are accepted, in the
-                        // order ZalohujKnihy writes them. The first other line stops the restore,
-                        // and books added before it stay in the table.
+                        // order ZalohujKnihy writes them, as checked above.
                         if (parts.Length == 6)
                         {
                             string a = parts[0];
@@ -502,6 +501,23 @@ namespace pokus_knihovna
                 }
                 reader.Close();
             }
+        }
+
+        /// <summary>
+        /// Tells whether every line of the file chosen for a restore has this many ';'-separated
+        /// fields, and shows "Neplatný formát dat !" when one has not.
+        /// </summary>
+        private bool PlatnyFormat(int pocetPoli)
+        {
+            foreach (string line in File.ReadAllLines(openFileDialog1.FileName))
+            {
+                if (line.Split(';').Length != pocetPoli)
+                {
+                    MessageBox.Show("Neplatný formát dat !");
+                    return false;
+                }
+            }
+            return true;
         }
 
         /// <summary>
@@ -642,10 +658,10 @@ namespace pokus_knihovna
             int n = 0;
             if (result == DialogResult.OK)
             {
+                // A wrong file is refused before the table is emptied, and changes nothing.
+                if (!PlatnyFormat(1)) return;
                 using (SqlConnection connection = new SqlConnection(connectionString))
                 {
-                    // Cancelling the dialog skips this, but once a file is chosen the table is
-                    // emptied before any line is read.
                     string query = "TRUNCATE TABLE Knihovna"; // Odstraní kompletní obsah tabulky
                     connection.Open();
                     SqlCommand command = new SqlCommand(query, connection);
@@ -665,8 +681,8 @@ namespace pokus_knihovna
                     {
                         parts = lineOne.Split(';');
                         string a = parts[0];
-                        // A line containing ';' splits into several parts and is skipped without a
-                        // message. An empty line gives one empty part and inserts an empty name.
+                        // A line containing ';' splits into several parts and was refused above.
+                        // An empty line gives one empty part and inserts an empty name.
                         if (parts.Length == 1) pridejKnihovnu(a);
 
                     }
@@ -687,6 +703,8 @@ namespace pokus_knihovna
             int n = 0;
             if (result == DialogResult.OK)
             {
+                // A wrong file is refused before the table is emptied, and changes nothing.
+                if (!PlatnyFormat(2)) return;
                 using (SqlConnection connection = new SqlConnection(connectionString))
                 {
                     string query = "TRUNCATE TABLE Oddeleni"; // Odstraní kompletní obsah tabulky
@@ -796,8 +814,8 @@ namespace pokus_knihovna
         private void buttonObnovKnihy_Click(object sender, EventArgs e)
         {
             ObnovKnihy();
-            // The grid is reloaded even when the restore stopped at a bad line, so it shows what
-            // was actually added.
+            // The grid is reloaded even when the file was refused, so it shows what the table
+            // holds.
             NactiKnihy();
         }
 

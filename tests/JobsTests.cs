@@ -212,17 +212,14 @@ namespace pokus_knihovna.Tests
         }
 
         [Fact]
-        public void ObnovKnihy_StopsAtALineWithoutSixFieldsAndKeepsTheBooksBeforeIt()
+        public void ObnovKnihy_RefusesAFileWithALineWithoutSixFieldsAndKeepsTheBooks()
         {
+            window.AddBook("Stará", "A", "B", "2000", "5");
             string path = File("Dune;Herbert;Sci-fi;1965;1;1", "Hobit;Tolkien;Fantasy;1937;2;1",
                                "Špatný;řádek", "Po chybě;A;B;2000;3;1");
             window.ClickAndAnswer("buttonObnovKnihy", MainWindow.Choose(path), window.Ok);
             Assert.Equal(new[] { "Neplatný formát dat !" }, window.Messages);
-            Assert.Equal(new[]
-            {
-                "Dune|Herbert|Sci-fi|1965|1|Oddělení Beletrie|Knihovna Praha",
-                "Hobit|Tolkien|Fantasy|1937|2|Oddělení Beletrie|Knihovna Praha",
-            }, window.Books());
+            Assert.Equal(new[] { "Stará|A|B|2000|5|Oddělení Beletrie|Knihovna Praha" }, window.Books());
         }
 
         [Fact]
