@@ -17,6 +17,6 @@ CREATE TABLE Kniha (
     Autor NVARCHAR(200),
     Zanr NVARCHAR(100),
     Rok INT,
-    ISBN INT,
+    ISBN BIGINT,
     OddeleniID INT
 );

@@ -242,8 +242,8 @@ namespace pokus_knihovna
                     case 4: // Filtrování podle ISBN 
                             // (je na zacatku mensi než 0, proto je tam přidat podminka insERE)
                         string knihaISBN = textBoxISBN.Text;
-                        int intKnihaISBN;
-                        Int32.TryParse(knihaISBN, out intKnihaISBN);
+                        long intKnihaISBN;
+                        Int64.TryParse(knihaISBN, out intKnihaISBN);
                         // An ISBN that does not parse, or is not positive, is searched as 1.
                         if (intKnihaISBN <= 0) intKnihaISBN = 1;
                         query = "SELECT KnihaID, Nazev, Autor, Zanr, Rok, ISBN, Oddeleni.Jmeno AS " +
@@ -270,7 +270,7 @@ namespace pokus_knihovna
             }
         }
 
-        private void pridejKnihu(string Nazev, string Autor, string Zanr, int Rok, int ISBN, int Oddeleni)
+        private void pridejKnihu(string Nazev, string Autor, string Zanr, int Rok, long ISBN, int Oddeleni)
         {
             // A department of 0 means no department box has been checked. It falls back to ID 1,
             // the first seeded department.
@@ -316,7 +316,7 @@ namespace pokus_knihovna
 
         }
 
-        private void upravKnihu(string Nazev, string Autor, string Zanr, int Rok, int ISBN, int Oddeleni)
+        private void upravKnihu(string Nazev, string Autor, string Zanr, int Rok, long ISBN, int Oddeleni)
         {
             if (Oddeleni == 0) Oddeleni = 1;
             // Rows are matched by title, and the same value is written back as the title. The
@@ -485,8 +485,8 @@ namespace pokus_knihovna
                             // Fields that fail to parse become 0. An empty year is stored as 0,
                             // and a department of 0 is turned into 1 by pridejKnihu.
                             Int32.TryParse(parts[3], out d);
-                            int e;
-                            Int32.TryParse(parts[4], out e);
+                            long e;
+                            Int64.TryParse(parts[4], out e);
                             int f;
                             Int32.TryParse(parts[5], out f);
                             pridejKnihu(a, b, c, d, e, f); // přidá knihy 
@@ -764,12 +764,11 @@ namespace pokus_knihovna
         {
             int rok;
             Int32.TryParse(textBoxROK.Text, out rok);
-            int isbn;
-            Int32.TryParse(textBoxISBN.Text, out isbn);
+            long isbn;
+            Int64.TryParse(textBoxISBN.Text, out isbn);
             if (rok <= 0) rok = 1900;
-            // ISBN is held as an int, whose largest value is 2147483647. A 13-digit ISBN such as
-            // 9780306406157 fails TryParse and is stored as 123456, the same as an empty field. A
-            // year of 0 or one that fails to parse becomes 1900.
+            // ISBN is held as a long, so a 13-digit ISBN such as 9780306406157 is kept. A year of 0
+            // or one that fails to parse becomes 1900.
             if (isbn <= 0) isbn = 123456;
             pridejKnihu(textBoxNazev.Text, textBoxAutor.Text, textBoxZanr.Text, rok, isbn, volbaOddeleni);
             NactiKnihy();
@@ -785,8 +784,8 @@ namespace pokus_knihovna
         {
             int rok;
             Int32.TryParse(textBoxROK.Text, out rok);
-            int isbn;
-            Int32.TryParse(textBoxISBN.Text, out isbn);
+            long isbn;
+            Int64.TryParse(textBoxISBN.Text, out isbn);
             if (rok <= 0) rok = 1900;
             // These are the same defaults as when adding: a year that is not positive becomes 1900
             // and an ISBN that is not positive becomes 123456.

@@ -90,7 +90,7 @@ namespace pokus_knihovna.Tests
                 "Prázdný|A|B|1900|123456|Oddělení Beletrie|Knihovna Praha",
                 "Text|A|B|1900|123456|Oddělení Beletrie|Knihovna Praha",
                 "Záporný|A|B|1900|123456|Oddělení Beletrie|Knihovna Praha",
-                "Velký|A|B|1999|123456|Oddělení Beletrie|Knihovna Praha",
+                "Velký|A|B|1999|9780306406157|Oddělení Beletrie|Knihovna Praha",
             }, window.Books());
         }
 
@@ -116,15 +116,15 @@ namespace pokus_knihovna.Tests
             window.Type("textBoxAutor", "Frank Herbert");
             window.Type("textBoxZanr", "Vědecká fantastika");
             window.Type("textBoxROK", "1966");
-            window.Type("textBoxISBN", "77");
+            window.Type("textBoxISBN", "9780306406157");
             window.Type("textBoxNazev", "Dune");
             window.Check("checkBoxDetska");
             window.Click("buttonUpravKnihu");
             Assert.Equal(new[]
             {
-                "Dune|Frank Herbert|Vědecká fantastika|1966|77|Oddělení Dětská|Národní technická knihovna",
+                "Dune|Frank Herbert|Vědecká fantastika|1966|9780306406157|Oddělení Dětská|Národní technická knihovna",
                 "Hobit|Tolkien|Fantasy|1937|2|Oddělení Beletrie|Knihovna Praha",
-                "Dune|Frank Herbert|Vědecká fantastika|1966|77|Oddělení Dětská|Národní technická knihovna",
+                "Dune|Frank Herbert|Vědecká fantastika|1966|9780306406157|Oddělení Dětská|Národní technická knihovna",
             }, window.Books());
         }
 
@@ -163,7 +163,7 @@ namespace pokus_knihovna.Tests
         {
             // A restored line keeps a year of 0 and an ISBN of 1, which the fallbacks search.
             window.ClickAndAnswer("buttonObnovKnihy", MainWindow.Choose(File(
-                "Dune;Herbert;Sci-fi;1965;111;1", "R.U.R.;Čapek;Drama;;1;2", "Hobit;Tolkien;Fantasy;1937;222;3")));
+                "Dune;Herbert;Sci-fi;1965;111;1", "R.U.R.;Čapek;Drama;;1;2", "Hobit;Tolkien;Fantasy;1937;9780306406157;3")));
             Func<int, string, string, string[]> filter = (item, textBox, value) =>
             {
                 window.FilterBy(item);
@@ -175,7 +175,7 @@ namespace pokus_knihovna.Tests
             Assert.Equal(new[] { "Hobit" }, filter(2, "textBoxZanr", "Fantasy"));
             Assert.Equal(new[] { "Dune" }, filter(3, "textBoxROK", "1965"));
             Assert.Equal(new[] { "R.U.R." }, filter(3, "textBoxROK", "rok"));
-            Assert.Equal(new[] { "Hobit" }, filter(4, "textBoxISBN", "222"));
+            Assert.Equal(new[] { "Hobit" }, filter(4, "textBoxISBN", "9780306406157"));
             Assert.Equal(new[] { "R.U.R." }, filter(4, "textBoxISBN", "isbn"));
             Assert.Equal(new[] { "R.U.R." }, filter(4, "textBoxISBN", "-3"));
             Assert.Equal(new[] { "Dune" }, filter(0, "textBoxNazev", "Dune"));
@@ -226,7 +226,7 @@ namespace pokus_knihovna.Tests
         public void BackupRestored_GivesBackTheSameBooksInTheSameOrder()
         {
             window.AddBook("Žlutý pes", "Simenon", "Detektivka", "1931", "10", "checkBoxNaucna");
-            window.AddBook("Apollo", "Neznámý", "Naučná", "1969", "20", "checkBoxDetska");
+            window.AddBook("Apollo", "Neznámý", "Naučná", "1969", "9788020004119", "checkBoxDetska");
             window.AddBook("Cesta", "Kerouac", "Román", "1957", "30", "checkBoxBeletrie");
             string[] books = window.Books();
             string path = Path.Combine(folder, "zaloha.csv");

@@ -96,7 +96,7 @@ namespace SqlServerStandIn
                 {
                     int length = m[p + 1];
                     p += 2;
-                    value = length == 0 ? DBNull.Value : (object)BitConverter.ToInt32(m, p);
+                    value = length == 0 ? DBNull.Value : length == 8 ? BitConverter.ToInt64(m, p) : (object)BitConverter.ToInt32(m, p);
                     p += length;
                 }
                 else if (type == 0xE7 && BitConverter.ToUInt16(m, p) == 0xFFFF) // NVARCHAR(MAX), sent in chunks

@@ -13,7 +13,7 @@ namespace SqlServerStandIn
 
         readonly MemoryStream buffer = new MemoryStream();
         readonly BinaryWriter w;
-        bool[] integer; // which columns of the current result set are INT
+        byte[] integer; // the size of each INT (4) or BIGINT (8) column of the current result set, else 0
 
         public Tokens(bool rpc)
         {
@@ -56,18 +56,19 @@ namespace SqlServerStandIn
             Done(0xFD, 0, -1);
         }
 
-        /// <summary>COLMETADATA: INT columns as INTN(4), all others as NVARCHAR(4000).</summary>
+        /// <summary>COLMETADATA: INT columns as INTN(4), BIGINT as INTN(8), all others as NVARCHAR(4000).</summary>
         public void Columns(SqliteDataReader reader)
         {
-            integer = new bool[reader.FieldCount];
+            integer = new byte[reader.FieldCount];
             w.Write((byte)0x81);
             w.Write((ushort)reader.FieldCount);
             for (int i = 0; i < reader.FieldCount; i++)
             {
-                integer[i] = reader.GetDataTypeName(i).ToUpperInvariant().Contains("INT");
+                string type = reader.GetDataTypeName(i).ToUpperInvariant();
+                integer[i] = (byte)(type.Contains("BIGINT") ? 8 : type.Contains("INT") ? 4 : 0);
                 w.Write(0u);         // user type
                 w.Write((ushort)1);  // flags: nullable
-                if (integer[i]) w.Write(new byte[] { 0x26, 4 });
+                if (integer[i] > 0) w.Write(new byte[] { 0x26, integer[i] });
                 else
                 {
                     w.Write((byte)0xE7);
@@ -83,11 +84,12 @@ namespace SqlServerStandIn
             w.Write((byte)0xD1);
             for (int i = 0; i < integer.Length; i++)
             {
-                if (integer[i] && reader.IsDBNull(i)) w.Write((byte)0);
-                else if (integer[i])
+                if (integer[i] > 0 && reader.IsDBNull(i)) w.Write((byte)0);
+                else if (integer[i] > 0)
                 {
-                    w.Write((byte)4);
-                    w.Write(reader.GetInt32(i));
+                    w.Write(integer[i]);
+                    if (integer[i] == 8) w.Write(reader.GetInt64(i));
+                    else w.Write(reader.GetInt32(i));
                 }
                 else if (reader.IsDBNull(i)) w.Write(ushort.MaxValue);
                 else
