@@ -464,42 +464,40 @@ namespace pokus_knihovna
 
                 }
                 // Open the selected file
-                StreamReader reader = new StreamReader(openFileDialog1.FileName);
-
-
-
-                // Read through the file line by line
-                while ((lineOne = reader.ReadLine()) != null)
+                using (StreamReader reader = new StreamReader(openFileDialog1.FileName))
                 {
-                    if (n == 0)
+                    // Read through the file line by line
+                    while ((lineOne = reader.ReadLine()) != null)
                     {
-                        parts = lineOne.Split(';');
-                        // Only lines of exactly six ';'-separated fields are accepted, in the
-                        // order ZalohujKnihy writes them, as checked above.
-                        if (parts.Length == 6)
+                        if (n == 0)
                         {
-                            string a = parts[0];
-                            string b = parts[1];
-                            string c = parts[2];
-                            int d;
-                            // Fields that fail to parse become 0. An empty year is stored as 0,
-                            // and a department of 0 is turned into 1 by pridejKnihu.
-                            Int32.TryParse(parts[3], out d);
-                            long e;
-                            Int64.TryParse(parts[4], out e);
-                            int f;
-                            Int32.TryParse(parts[5], out f);
-                            pridejKnihu(a, b, c, d, e, f); // přidá knihy 
+                            parts = lineOne.Split(';');
+                            // Only lines of exactly six ';'-separated fields are accepted, in the
+                            // order ZalohujKnihy writes them, as checked above.
+                            if (parts.Length == 6)
+                            {
+                                string a = parts[0];
+                                string b = parts[1];
+                                string c = parts[2];
+                                int d;
+                                // Fields that fail to parse become 0. An empty year is stored as 0,
+                                // and a department of 0 is turned into 1 by pridejKnihu.
+                                Int32.TryParse(parts[3], out d);
+                                long e;
+                                Int64.TryParse(parts[4], out e);
+                                int f;
+                                Int32.TryParse(parts[5], out f);
+                                pridejKnihu(a, b, c, d, e, f); // přidá knihy 
+                            }
+                            else
+                            {
+                                MessageBox.Show("Neplatný formát dat !");
+                                break;
+                            }
                         }
-                        else
-                        {
-                            MessageBox.Show("Neplatný formát dat !");
-                            break;
-                        }
-                    }
 
+                    }
                 }
-                reader.Close();
             }
         }
 
@@ -670,24 +668,22 @@ namespace pokus_knihovna
 
                 }
                 // Nacte vybraný soubor .csv
-                StreamReader reader = new StreamReader(openFileDialog1.FileName);
-
-
-
-                // Čte obsah souboru 
-                while ((lineOne = reader.ReadLine()) != null)
+                using (StreamReader reader = new StreamReader(openFileDialog1.FileName))
                 {
-                    if (n == 0)
+                    // Čte obsah souboru 
+                    while ((lineOne = reader.ReadLine()) != null)
                     {
-                        parts = lineOne.Split(';');
-                        string a = parts[0];
-                        // A line containing ';' splits into several parts and was refused above.
-                        // An empty line gives one empty part and inserts an empty name.
-                        if (parts.Length == 1) pridejKnihovnu(a);
+                        if (n == 0)
+                        {
+                            parts = lineOne.Split(';');
+                            string a = parts[0];
+                            // A line containing ';' splits into several parts and was refused above.
+                            // An empty line gives one empty part and inserts an empty name.
+                            if (parts.Length == 1) pridejKnihovnu(a);
 
+                        }
                     }
                 }
-                reader.Close();
             }
         }
         private void ObnovOddeleniKnihoven()
@@ -715,28 +711,27 @@ namespace pokus_knihovna
 
                 }
                 // Nacte vybraný soubor .csv
-                StreamReader reader = new StreamReader(openFileDialog1.FileName);
-
-
-                // Čte obsah souboru 
-                while ((lineOne = reader.ReadLine()) != null)
+                using (StreamReader reader = new StreamReader(openFileDialog1.FileName))
                 {
-                    if (n == 0)
+                    // Čte obsah souboru 
+                    while ((lineOne = reader.ReadLine()) != null)
                     {
-                        parts = lineOne.Split(';');
-                        string a = parts[0];
-                        // Each line holds the name and the KnihovnaID that ZalohujOddeleniKnihoven
-                        // writes.
-                        if (parts.Length == 2)
+                        if (n == 0)
                         {
-                            int b;
-                            Int32.TryParse(parts[1], out b);
-                            pridejOddeleni(a, b);
+                            parts = lineOne.Split(';');
+                            string a = parts[0];
+                            // Each line holds the name and the KnihovnaID that ZalohujOddeleniKnihoven
+                            // writes.
+                            if (parts.Length == 2)
+                            {
+                                int b;
+                                Int32.TryParse(parts[1], out b);
+                                pridejOddeleni(a, b);
+                            }
                         }
-                    }
 
+                    }
                 }
-                reader.Close();
             }
         }
 
