@@ -476,18 +476,18 @@ namespace pokus_knihovna
                             // order ZalohujKnihy writes them, as checked above.
                             if (parts.Length == 6)
                             {
-                                string a = parts[0];
-                                string b = parts[1];
-                                string c = parts[2];
-                                int d;
+                                string nazev = parts[0];
+                                string autor = parts[1];
+                                string zanr = parts[2];
+                                int rok;
                                 // Fields that fail to parse become 0. An empty year is stored as 0,
                                 // and a department of 0 is turned into 1 by pridejKnihu.
-                                Int32.TryParse(parts[3], out d);
-                                long e;
-                                Int64.TryParse(parts[4], out e);
-                                int f;
-                                Int32.TryParse(parts[5], out f);
-                                pridejKnihu(a, b, c, d, e, f); // přidá knihy 
+                                Int32.TryParse(parts[3], out rok);
+                                long isbn;
+                                Int64.TryParse(parts[4], out isbn);
+                                int oddeleni;
+                                Int32.TryParse(parts[5], out oddeleni);
+                                pridejKnihu(nazev, autor, zanr, rok, isbn, oddeleni); // přidá knihy 
                             }
                             else
                             {
@@ -676,10 +676,10 @@ namespace pokus_knihovna
                         if (n == 0)
                         {
                             parts = lineOne.Split(';');
-                            string a = parts[0];
+                            string jmeno = parts[0];
                             // A line containing ';' splits into several parts and was refused above.
                             // An empty line gives one empty part and inserts an empty name.
-                            if (parts.Length == 1) pridejKnihovnu(a);
+                            if (parts.Length == 1) pridejKnihovnu(jmeno);
 
                         }
                     }
@@ -719,14 +719,14 @@ namespace pokus_knihovna
                         if (n == 0)
                         {
                             parts = lineOne.Split(';');
-                            string a = parts[0];
+                            string jmeno = parts[0];
                             // Each line holds the name and the KnihovnaID that ZalohujOddeleniKnihoven
                             // writes.
                             if (parts.Length == 2)
                             {
-                                int b;
-                                Int32.TryParse(parts[1], out b);
-                                pridejOddeleni(a, b);
+                                int knihovnaID;
+                                Int32.TryParse(parts[1], out knihovnaID);
+                                pridejOddeleni(jmeno, knihovnaID);
                             }
                         }
 
