@@ -444,7 +444,7 @@ namespace pokus_knihovna
             // Použít dialog na načtení souboru
             DialogResult result = openFileDialog1.ShowDialog();
 
-            string lineOne = null;
+            string line = null;
             string[] parts = null;
             int n = 0;
             // Cancelling the dialog leaves the table untouched.
@@ -467,11 +467,11 @@ namespace pokus_knihovna
                 using (StreamReader reader = new StreamReader(openFileDialog1.FileName))
                 {
                     // Read through the file line by line
-                    while ((lineOne = reader.ReadLine()) != null)
+                    while ((line = reader.ReadLine()) != null)
                     {
                         if (n == 0)
                         {
-                            parts = lineOne.Split(';');
+                            parts = line.Split(';');
                             // Only lines of exactly six ';'-separated fields are accepted, in the
                             // order ZalohujKnihy writes them, as checked above.
                             if (parts.Length == 6)
@@ -651,7 +651,7 @@ namespace pokus_knihovna
             // Použít dialog na načtení souboru
             DialogResult result = openFileDialog1.ShowDialog();
 
-            string lineOne = null;
+            string line = null;
             string[] parts = null;
             int n = 0;
             if (result == DialogResult.OK)
@@ -671,11 +671,11 @@ namespace pokus_knihovna
                 using (StreamReader reader = new StreamReader(openFileDialog1.FileName))
                 {
                     // Čte obsah souboru 
-                    while ((lineOne = reader.ReadLine()) != null)
+                    while ((line = reader.ReadLine()) != null)
                     {
                         if (n == 0)
                         {
-                            parts = lineOne.Split(';');
+                            parts = line.Split(';');
                             string jmeno = parts[0];
                             // A line containing ';' splits into several parts and was refused above.
                             // An empty line gives one empty part and inserts an empty name.
@@ -694,7 +694,7 @@ namespace pokus_knihovna
             // Použít dialog na načtení souboru
             DialogResult result = openFileDialog1.ShowDialog();
 
-            string lineOne = null;
+            string line = null;
             string[] parts = null;
             int n = 0;
             if (result == DialogResult.OK)
@@ -714,11 +714,11 @@ namespace pokus_knihovna
                 using (StreamReader reader = new StreamReader(openFileDialog1.FileName))
                 {
                     // Čte obsah souboru 
-                    while ((lineOne = reader.ReadLine()) != null)
+                    while ((line = reader.ReadLine()) != null)
                     {
                         if (n == 0)
                         {
-                            parts = lineOne.Split(';');
+                            parts = line.Split(';');
                             string jmeno = parts[0];
                             // Each line holds the name and the KnihovnaID that ZalohujOddeleniKnihoven
                             // writes.
