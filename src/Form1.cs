@@ -242,17 +242,17 @@ namespace pokus_knihovna
                     case 4: // Filtrování podle ISBN 
                             // (je na zacatku mensi než 0, proto je tam přidat podminka insERE)
                         string knihaISBN = textBoxISBN.Text;
-                        long intKnihaISBN;
-                        Int64.TryParse(knihaISBN, out intKnihaISBN);
+                        long longKnihaISBN;
+                        Int64.TryParse(knihaISBN, out longKnihaISBN);
                         // An ISBN that does not parse, or is not positive, is searched as 1.
-                        if (intKnihaISBN <= 0) intKnihaISBN = 1;
+                        if (longKnihaISBN <= 0) longKnihaISBN = 1;
                         query = "SELECT KnihaID, Nazev, Autor, Zanr, Rok, ISBN, Oddeleni.Jmeno AS " +
                                             " NazevOddeleni, Knihovna.Jmeno AS " +
                                             " NazevKnihovny FROM Kniha JOIN Oddeleni ON Kniha.OddeleniID = " +
                                             "Oddeleni.OddeleniID JOIN Knihovna ON Oddeleni.KnihovnaID = " +
                                             "Knihovna.KnihovnaID WHERE Kniha.ISBN = @KnihaISBN " +
                                             "ORDER BY Oddeleni.Jmeno";
-                        adapter.SelectCommand.Parameters.AddWithValue("@KnihaISBN", intKnihaISBN);
+                        adapter.SelectCommand.Parameters.AddWithValue("@KnihaISBN", longKnihaISBN);
                         break;
                     case 5: // Filtrování podle knihovny
                         break;
