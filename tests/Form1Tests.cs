@@ -6,13 +6,13 @@ using Xunit;
 
 namespace pokus_knihovna.Tests
 {
-    /// <summary>The jobs of the program, against the stand-in server that run.sh starts.</summary>
-    public class JobsTests : IDisposable
+    /// <summary>What Form1 does, against the stand-in server that run.sh starts.</summary>
+    public class Form1Tests : IDisposable
     {
         readonly MainWindow window = new MainWindow();
         readonly string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
 
-        public JobsTests()
+        public Form1Tests()
         {
             Directory.CreateDirectory(folder);
             window.Click("buttonVymazKnihy");
